@@ -1,0 +1,96 @@
+using System;
+using BRANELORPlugins;
+using Microsoft.Xrm.Sdk;
+using Microsoft.Xrm.Sdk.Query;
+using System.ServiceModel;
+
+namespace PRINENOR.FTP2.Plugins.Pact
+{
+    class PactCreatePreStageRunner : PluginRunner
+    {
+        public PactCreatePreStageRunner(IServiceProvider serviceProvider) : base(serviceProvider)
+        {
+        }
+
+        internal void Execute(IServiceProvider serviceProvider)
+        {
+            if (!PluginExecutionContext.InputParameters.Contains("Target") ||
+                !(PluginExecutionContext.InputParameters["Target"] is Entity))
+            {
+                return;
+            }
+
+            try
+            {
+                this.CreatePactTeam();
+            }
+            catch (FaultException<OrganizationServiceFault> info)
+            {
+                Logger.WriteToFile(info.Message);
+                throw new InvalidPluginExecutionException(BranelorSettings.getUnexpectedErrorMessage);
+            }
+            catch (Exception ex)
+            {
+                Logger.WriteToFile(ex.Message);
+                throw new InvalidPluginExecutionException(BranelorSettings.getUnexpectedErrorMessage);
+            }
+        }
+
+        private void CreatePactTeam()
+        {
+            Entity entity = GetPrimaryEntity();
+            EntityReference ownerReference = (EntityReference)entity["ownerid"];
+
+            Entity user = this.OrganizationService.Retrieve("systemuser", ownerReference.Id, new ColumnSet("businessunitid"));
+
+
+            Entity p = new Entity("team");
+            p["name"] = entity["ftp_name"];
+            p["administratorid"] = user.ToEntityReference();
+            p["businessunitid"] = user["businessunitid"];
+            Guid teamId = this.OrganizationService.Create(p);
+
+            entity["ftp_team"] = new EntityReference("team", teamId);
+
+            // Find the PACT role entity
+            QueryExpression query = new QueryExpression
+            {
+                EntityName = "role",
+                ColumnSet = new ColumnSet("roleid"),
+                Criteria = new FilterExpression()
+                {
+                    Conditions = {
+                            new ConditionExpression()
+                            {
+                                AttributeName = "name",
+                                Operator = ConditionOperator.Equal,
+                                Values = { "FtP Agent" }
+                            }}
+                }
+            };
+
+            Entity role = this.OrganizationService.RetrieveMultiple(query).Entities[0];
+            Relationship rr = new Relationship("teamroles_association");
+
+            this.OrganizationService.Associate("team", teamId, rr, new EntityReferenceCollection() { role.ToEntityReference() });
+        }
+
+        public override string BranelorSettingsDebugField
+        {
+            get
+            {
+                return nameof(Helpers.FieldsHelper.ftp_pactplugins);
+            }
+        }
+
+        public override Entity GetPrimaryEntity()
+        {
+            return (Entity)PluginExecutionContext.InputParameters["Target"];
+        }
+
+        public override Entity GetSecondaryEntity()
+        {
+            return (Entity)PluginExecutionContext.InputParameters["Target"];
+        }
+    }
+}
