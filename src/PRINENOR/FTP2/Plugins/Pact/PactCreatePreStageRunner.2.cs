@@ -6,36 +6,8 @@ using System.ServiceModel;
 
 namespace PRINENOR.FTP2.Plugins.Pact
 {
-    class PactCreatePreStageRunner : PluginRunner
+    partial class PactCreatePreStageRunner : PluginRunner
     {
-        public PactCreatePreStageRunner(IServiceProvider serviceProvider) : base(serviceProvider)
-        {
-        }
-
-        internal void Execute(IServiceProvider serviceProvider)
-        {
-            if (!PluginExecutionContext.InputParameters.Contains("Target") ||
-                !(PluginExecutionContext.InputParameters["Target"] is Entity))
-            {
-                return;
-            }
-
-            try
-            {
-                this.CreatePactTeam();
-            }
-            catch (FaultException<OrganizationServiceFault> info)
-            {
-                Logger.WriteToFile(info.Message);
-                throw new InvalidPluginExecutionException(BranelorSettings.getUnexpectedErrorMessage);
-            }
-            catch (Exception ex)
-            {
-                Logger.WriteToFile(ex.Message);
-                throw new InvalidPluginExecutionException(BranelorSettings.getUnexpectedErrorMessage);
-            }
-        }
-
         private void CreatePactTeam()
         {
             Entity entity = GetPrimaryEntity();

@@ -7,7 +7,7 @@ using System.ServiceModel;
 
 namespace PRINENOR.FTP2.Plugins.Pact
 {
-    class PactCreatePreStageRunner : BRANELORPlugins.PluginRunner
+    partial class PactCreatePreStageRunner : BRANELORPlugins.PluginRunner
     {
         public PactCreatePreStageRunner(IServiceProvider serviceProvider) : base(serviceProvider)
         {
@@ -27,6 +27,7 @@ namespace PRINENOR.FTP2.Plugins.Pact
             {
                 var action = GetPrimaryEntity();
                 action["ftp_name"]=BranelorHelper.getStringOptionSetValue(Pact_Attribute.Pact.Title);
+                this.CreatePactTeam();
             }
             catch (FaultException<OrganizationServiceFault> ex)
             {
@@ -38,26 +39,6 @@ namespace PRINENOR.FTP2.Plugins.Pact
                 Logger.WriteToFile(ex.Message);
                 throw new InvalidPluginExecutionException(BranelorSettings.getUnexpectedErrorMessage);
             }
-        }
-
-
-
-        public override string BranelorSettingsDebugField
-        {
-            get { return BRANELORPlugins.PluginName.PactPlugins.Description(); }
-        }
-
-        public override Entity GetPrimaryEntity()
-        {
-            return (Entity)PluginExecutionContext.InputParameters["Target"];
-        }
-
-        /// <summary>
-        /// Returns the same Target as GetPrimaryEntity.
-        /// </summary>
-        public override Entity GetSecondaryEntity()
-        {
-            return (Entity)PluginExecutionContext.InputParameters["Target"];
         }
     }
 }

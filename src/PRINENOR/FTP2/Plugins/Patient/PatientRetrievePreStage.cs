@@ -6,7 +6,6 @@ using Microsoft.Xrm.Sdk.Query;
 using BRANELORPlugins;
 using System.ServiceModel;
 using Newtonsoft.Json;
-using PRINENOR.FTP2.Plugins.Services;
 using System.Web;
 
 namespace PRINENOR.FTP2.Plugins.Patient

@@ -34,56 +34,8 @@ namespace PRINENOR.FTP2.Plugins.Request
         }
         public void Execute(IServiceProvider serviceProvider)
         {
-            var tracer = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
-            var context = (IPluginExecutionContext)serviceProvider.GetService(typeof(IPluginExecutionContext));
-
-            IOrganizationService OrganizationService = null;
-
-            var serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
-
-            OrganizationService = serviceFactory.CreateOrganizationService(context.UserId);
-
-            if (context.InputParameters.Contains("Target") && context.InputParameters["Target"] is Entity)
-            {
-                try
-                {
-                    tracer.Trace("Reached first try method");
-                    Entity target = (Entity)(context.InputParameters["Target"]);
-                    tracer.Trace("target set");
-                    // Requires the step to register a pre-image named "PreImage"; HandleAddendum
-                    // reads customer, callback number and reason from it.
-                    var preImage = context.PreEntityImages["PreImage"];
-                    tracer.Trace("preImage set");
-                    //If requests contains reasonforrequest, set priority
-                    if (target.Contains("ftp_reasonforrequest"))
-                        SetSingleRequestPriority(target, OrganizationService);
-                    tracer.Trace("target contains reason for request");
-
-                    if (target.Contains("stageid"))
-                    {
-                        ServiceStageStatusCodeMapping(target);
-                    }
-                    tracer.Trace("target contains stage id");
-
-                    //go through each addendum, return the addendum, create a request seperately
-                    if (target.Contains("ftp_addendumstore") && target["ftp_addendumstore"].ToString() != string.Empty && context.Depth < 2)
-                        HandleAddendum(target, preImage, OrganizationService);
-                    tracer.Trace("passed handle addendum");
-
-                    if (target.Contains("ftp_assignment"))
-                        AssignRequest(target, OrganizationService);
-                    tracer.Trace("assigned request");
-                }
-                catch (FaultException<OrganizationServiceFault> ex)
-                {
-                    throw;
-                }
-
-                catch (Exception ex)
-                {
-                    throw;
-                }
-            }
+            var runner = new RequestUpdatePreStageRunner(serviceProvider);
+            runner.Execute(serviceProvider);
         }
 
         /// <summary>

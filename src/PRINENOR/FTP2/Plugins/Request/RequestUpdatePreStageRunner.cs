@@ -46,7 +46,7 @@ namespace PRINENOR.FTP2.Plugins.Request
 
                 //Auto update the Priority of the case if the Reason for request is updated to one other than Single Request
                 if (target.Contains("ftp_reasonforrequest"))
-                    SetSingleRequestPriority(target);
+                    SetSingleRequestPriority(target, OrganizationService);
 
                 pluginTracer.Trace("target contains reason for request");
 
@@ -89,7 +89,7 @@ namespace PRINENOR.FTP2.Plugins.Request
         /// Update the new requests priority according to the reason of the request & whether or not it's a Single request
         /// </summary>
         /// <param name="target"></param>
-        private void SetSingleRequestPriority(Entity target) 
+        internal static void SetSingleRequestPriority(Entity target, IOrganizationService OrganizationService)
         {
             var reasonLookup = (EntityReference)target["ftp_reasonforrequest"];
 
