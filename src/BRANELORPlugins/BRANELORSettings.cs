@@ -8,13 +8,11 @@ namespace BRANELORPlugins
 	/// </summary>
 	public class BRANELORSettings
 	{
-		private readonly IOrganizationService _service;
 		private readonly PluginRunner _runner;
 		private bool? _debug;
 
-		public BRANELORSettings(IOrganizationService service, PluginRunner runner)
+		public BRANELORSettings(PluginRunner runner)
 		{
-			_service = service;
 			_runner = runner;
 		}
 
@@ -39,7 +37,7 @@ namespace BRANELORPlugins
 					QueryExpression query = new QueryExpression("ftp_setting");
 					query.ColumnSet = new ColumnSet(field);
 					query.TopCount = 1;
-					EntityCollection settings = _service.RetrieveMultiple(query);
+					EntityCollection settings = _runner.OrganizationService.RetrieveMultiple(query);
 					_debug = settings.Entities.Count > 0 && settings.Entities[0].GetAttributeValue<bool>(field);
 				}
 				return _debug.Value;

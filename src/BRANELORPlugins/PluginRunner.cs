@@ -18,7 +18,7 @@ namespace BRANELORPlugins
 			TracingService = (ITracingService)serviceProvider.GetService(typeof(ITracingService));
 			IOrganizationServiceFactory serviceFactory = (IOrganizationServiceFactory)serviceProvider.GetService(typeof(IOrganizationServiceFactory));
 			OrganizationService = serviceFactory.CreateOrganizationService(PluginExecutionContext.UserId);
-			BranelorSettings = new BRANELORSettings(OrganizationService, this);
+			BranelorSettings = new BRANELORSettings(this);
 			Logger = new BRANELORLogger(TracingService, BranelorSettings, started);
 			Logger.setService = OrganizationService;
 			Logger.setModule = GetType().Name;

@@ -52,7 +52,7 @@ namespace CrmServer
         /// <summary>Every record of an entity, with all its columns.</summary>
         public List<Entity> All(string entityName)
         {
-            return Table(entityName).Values.Select(record => AsProxy(Project(record, null))).ToList();
+            return Table(entityName).Values.Select(record => Project(record, null)).ToList();
         }
 
         public Guid Create(Entity entity)
@@ -69,7 +69,7 @@ namespace CrmServer
 
         public Entity Retrieve(string entityName, Guid id, ColumnSet columnSet)
         {
-            return AsProxy(Project(Find(entityName, id), columnSet));
+            return Project(Find(entityName, id), columnSet);
         }
 
         public void Update(Entity entity)
@@ -137,7 +137,7 @@ namespace CrmServer
                 more = all.Count > skip + paging.Count;
                 all = all.Skip(skip).Take(paging.Count).ToList();
             }
-            EntityCollection result = new EntityCollection(all.Select(record => AsProxy(Project(record, columns))).ToList());
+            EntityCollection result = new EntityCollection(all.Select(record => Project(record, columns)).ToList());
             result.EntityName = entityName;
             result.MoreRecords = more;
             return result;
@@ -275,33 +275,25 @@ namespace CrmServer
             return Equals(stored, wanted);
         }
 
+        /// <summary>
+        /// A copy of the record with the wanted columns, as the early-bound class that has its
+        /// logical name where one is loaded.
+        /// </summary>
         private static Entity Project(Entity source, ColumnSet columns)
-        {
-            Entity copy = new Entity(source.LogicalName, source.Id);
-            foreach (KeyValuePair<string, object> attribute in source.Attributes)
-            {
-                if (columns == null || columns.AllColumns || columns.Columns.Contains(attribute.Key) || attribute.Key == source.LogicalName + "id")
-                    copy[attribute.Key] = attribute.Value;
-            }
-            return copy;
-        }
-
-        /// <summary>The record as the early-bound class that has its logical name, where one is loaded.</summary>
-        private static Entity AsProxy(Entity record)
         {
             Type proxy = AppDomain.CurrentDomain.GetAssemblies()
                 .Where(assembly => assembly.IsDefined(typeof(ProxyTypesAssemblyAttribute), false))
                 .SelectMany(assembly => assembly.GetTypes())
                 .FirstOrDefault(type => typeof(Entity).IsAssignableFrom(type)
-                    && type.GetCustomAttribute<EntityLogicalNameAttribute>() != null
-                    && type.GetCustomAttribute<EntityLogicalNameAttribute>().LogicalName == record.LogicalName);
-            if (proxy == null)
-                return record;
-            Entity typed = (Entity)Activator.CreateInstance(proxy);
-            foreach (KeyValuePair<string, object> attribute in record.Attributes)
-                typed[attribute.Key] = attribute.Value;
-            typed.Id = record.Id;
-            return typed;
+                    && type.GetCustomAttribute<EntityLogicalNameAttribute>()?.LogicalName == source.LogicalName);
+            Entity copy = proxy != null ? (Entity)Activator.CreateInstance(proxy) : new Entity(source.LogicalName);
+            foreach (KeyValuePair<string, object> attribute in source.Attributes)
+            {
+                if (columns == null || columns.AllColumns || columns.Columns.Contains(attribute.Key) || attribute.Key == source.LogicalName + "id")
+                    copy[attribute.Key] = attribute.Value;
+            }
+            copy.Id = source.Id;
+            return copy;
         }
     }
 

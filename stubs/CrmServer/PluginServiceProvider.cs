@@ -1,7 +1,6 @@
 // Stand-in for the CRM server: the service provider that the server passes to IPlugin.Execute,
 // giving the execution context, the organization service factory and the tracing service.
 using System;
-using System.Collections.Generic;
 using Microsoft.Xrm.Sdk;
 
 namespace CrmServer
@@ -15,11 +14,7 @@ namespace CrmServer
         {
             _context = context;
             _service = service;
-            Traces = new List<string>();
         }
-
-        /// <summary>What the plug-in traced, a line each.</summary>
-        public List<string> Traces { get; private set; }
 
         public object GetService(Type serviceType)
         {
@@ -36,9 +31,10 @@ namespace CrmServer
             return _service;
         }
 
+        /// <summary>The server's trace log: each line goes to System.Diagnostics.Trace.</summary>
         public void Trace(string format, params object[] args)
         {
-            Traces.Add(args == null || args.Length == 0 ? format : string.Format(format, args));
+            System.Diagnostics.Trace.WriteLine(args == null || args.Length == 0 ? format : string.Format(format, args));
         }
     }
 }
