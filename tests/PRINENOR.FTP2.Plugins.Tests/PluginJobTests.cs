@@ -40,7 +40,8 @@ namespace PRINENOR.FTP2.Plugins.Tests
             var businessUnit = new EntityReference("businessunit", Guid.NewGuid());
             var userId = Service.Create(new Entity("systemuser") { ["businessunitid"] = businessUnit });
             Service.Create(new Entity("role") { ["name"] = "Other" });
-            var roleId = Service.Create(new Entity("role") { ["name"] = "FtP Agent" });
+            Service.Create(new Entity("role") { ["name"] = "FtP Agent", ["businessunitid"] = new EntityReference("businessunit", Guid.NewGuid()) });
+            var roleId = Service.Create(new Entity("role") { ["name"] = "FtP Agent", ["businessunitid"] = businessUnit });
             var pact = new Entity("ftp_pact") { ["ftp_title"] = new OptionSetValue(1), ["ownerid"] = new EntityReference("systemuser", userId) };
 
             Execute(new PactCreatePreStage(), "Create", 20, "Target", pact);
@@ -123,6 +124,10 @@ namespace PRINENOR.FTP2.Plugins.Tests
             Execute(new RequestCreatePostStage(), "Create", 40, "Target", Get("incident", childId));
 
             Assert.Equal(High, ((OptionSetValue)Get("incident", parentId)["ftp_priority"]).Value);
+
+            Execute(new RequestCreatePostStage(), "Create", 40, "Target", Get("incident", Request(parentId: parentId)));
+
+            Assert.Equal(High, ((OptionSetValue)Get("incident", parentId)["ftp_priority"]).Value);
         }
 
         [Fact]
@@ -195,6 +200,11 @@ namespace PRINENOR.FTP2.Plugins.Tests
 
             Assert.Equal("Ann", user.FirstName);
             Assert.Equal("Smith", user.LastName);
+
+            var withoutFirstName = PluginHelper.TryGetUserName(Service.Create(new Entity("systemuser") { ["lastname"] = "Jones" }), Service);
+
+            Assert.Null(withoutFirstName.FirstName);
+            Assert.Equal("Jones", withoutFirstName.LastName);
         }
     }
 }

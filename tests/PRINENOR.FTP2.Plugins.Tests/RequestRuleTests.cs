@@ -38,8 +38,9 @@ namespace PRINENOR.FTP2.Plugins.Tests
             var parentReason = new EntityReference("ftp_reasonforrequest", Reason(Low));
             var customer = new EntityReference("contact", Guid.NewGuid());
             Guid owner = Guid.NewGuid(), otherOwner = Guid.NewGuid(), otherReason = Reason(Low);
+            var noPriority = Service.Create(new Entity("ftp_reasonforrequest"));
             var store = "[" + Addendum(Reason(Medium), "A", owner) + "," + Addendum(otherReason, "C", otherOwner) + ","
-                + Addendum(Reason(High), "B", owner) + "]";
+                + Addendum(Reason(High), "B", owner) + "," + Addendum(noPriority, "D", owner) + "]";
             var preImage = new Entity("incident", parentId) { ["customerid"] = customer, ["ftp_callbacknumber"] = "555-0100", ["ftp_reasonforrequest"] = parentReason };
 
             Update(parentId, new Entity("incident") { ["ftp_addendumstore"] = store }, preImage);
@@ -47,7 +48,7 @@ namespace PRINENOR.FTP2.Plugins.Tests
             var children = Service.All("incident").Where(r => r.Contains("parentcaseid") && ((EntityReference)r["parentcaseid"]).Id == parentId).ToList();
             Assert.Equal(2, children.Count);
             var grouped = children.Single(r => ((EntityReference)r["ownerid"]).Id == owner);
-            Assert.Equal("A / B", grouped["title"]);
+            Assert.Equal("A / B / D", grouped["title"]);
             Assert.Equal(true, grouped["ftp_grouped"]);
             Assert.Equal(High, ((OptionSetValue)grouped["ftp_priority"]).Value);
             Assert.Equal(parentReason.Id, ((EntityReference)grouped["ftp_reasonforrequest"]).Id);
@@ -80,7 +81,33 @@ namespace PRINENOR.FTP2.Plugins.Tests
             Assert.Equal("First / Second / Third", Get("incident", childId)["title"]);
             Assert.Equal(High, Priority(childId));
             Assert.Equal(High, Priority(parentId));
+
+            var noPriority = Service.Create(new Entity("ftp_reasonforrequest"));
+            Update(parentId, new Entity("incident") { ["ftp_addendumstore"] = "[" + Addendum(noPriority, "Fourth", owner) + "," + Addendum(Reason(Low), "Fifth", owner) + "]" });
+
+            Assert.Equal("First / Second / Third / Fourth / Fifth", Get("incident", childId)["title"]);
+            Assert.Equal(High, Priority(childId));
             Assert.Single(Service.All("incident"), r => r.Contains("parentcaseid"));
+        }
+
+        [Fact]
+        public void AddendaForARequestWithoutPriorityReasonOrCallbackNumber()
+        {
+            RegisterPriorities();
+            var parentId = Request();
+            Guid owner = Guid.NewGuid(), otherOwner = Guid.NewGuid();
+            var childId = Service.Create(new Entity("incident") { ["title"] = "First",
+                ["ownerid"] = new EntityReference("systemuser", owner), ["parentcaseid"] = new EntityReference("incident", parentId) });
+
+            Update(parentId, new Entity("incident") { ["ftp_addendumstore"] = "[" + Addendum(Reason(Medium), "Second", owner) + ","
+                + Addendum(Reason(Low), "Other", otherOwner) + "," + Addendum(Reason(Low), "More", otherOwner) + "]" });
+
+            Assert.Equal(Medium, Priority(childId));
+            Assert.Equal(Medium, Priority(parentId));
+            var other = Service.All("incident").Single(r => r.Contains("ownerid") && ((EntityReference)r["ownerid"]).Id == otherOwner);
+            Assert.Equal("Other / More", other["title"]);
+            Assert.Null(other["ftp_callbacknumber"]);
+            Assert.Null(other["ftp_reasonforrequest"]);
         }
 
         [Fact]
@@ -101,14 +128,19 @@ namespace PRINENOR.FTP2.Plugins.Tests
         }
 
         [Fact]
-        public void TheGeneralRequestReasonKeepsThePriority()
+        public void TheGeneralRequestReasonOrClearedFieldsKeepThePriorityAndOwner()
         {
             var general = new Entity("ftp_reasonforrequest", new Guid("156db634-ee0d-e511-8108-00155d14711e")) { ["ftp_priority"] = new OptionSetValue(High) };
             var target = new Entity("incident") { ["ftp_reasonforrequest"] = new EntityReference("ftp_reasonforrequest", Service.Create(general)) };
+            var cleared = new Entity("incident") { ["ftp_reasonforrequest"] = null, ["ftp_addendumstore"] = null, ["ftp_assignment"] = null };
+            var requestId = Request(Low);
 
-            Update(Request(Low), target);
+            Update(requestId, target);
+            Update(requestId, cleared);
 
             Assert.False(target.Contains("ftp_priority"));
+            Assert.False(cleared.Contains("ftp_priority"));
+            Assert.False(Get("incident", requestId).Contains("ownerid"));
         }
 
         [Fact]

@@ -43,8 +43,8 @@ namespace PRINENOR.FTP2.Plugins.Helpers
 			var owner = results[0];
 			return new User()
 			{
-				FirstName = (string)owner["firstname"],
-				LastName = (string)owner["lastname"]
+				FirstName = owner.GetAttributeValue<string>("firstname"),
+				LastName = owner.GetAttributeValue<string>("lastname")
 			};
 
 		}
@@ -88,7 +88,7 @@ namespace PRINENOR.FTP2.Plugins.Helpers
 
 		public static OptionMetadata[] GetOptionList(string optionSetName, Xrm.XrmServiceContext xrm)
 		{
-			var retrieveOptionSetRequest = new RetrieveOptionSetRequest { Name = "ftp_priority" };
+			var retrieveOptionSetRequest = new RetrieveOptionSetRequest { Name = optionSetName };
 
 			var retrieveOptionSetResponse = (RetrieveOptionSetResponse)xrm.Execute(retrieveOptionSetRequest);
 
@@ -102,7 +102,7 @@ namespace PRINENOR.FTP2.Plugins.Helpers
         /// </summary>
         public static bool ComparePriorityValues(Xrm.XrmServiceContext xrm,OptionSetValue firstPriority, OptionSetValue secondPriority)
         {
-            var options = GetOptionList("ftp_reasonforrequest", xrm);
+            var options = GetOptionList("ftp_priority", xrm);
             var optionArr = new int[options.Length];
         for (var i = 0; i < options.Length; i++)
         {

@@ -24,7 +24,7 @@ namespace PRINENOR.FTP2.Plugins.Pact
 
             entity["ftp_team"] = new EntityReference("team", teamId);
 
-            // Find the PACT role entity
+            // Find the PACT role entity of the owner's business unit, which holds its own copy of the role
             QueryExpression query = new QueryExpression
             {
                 EntityName = "role",
@@ -37,7 +37,8 @@ namespace PRINENOR.FTP2.Plugins.Pact
                                 AttributeName = "name",
                                 Operator = ConditionOperator.Equal,
                                 Values = { "FtP Agent" }
-                            }}
+                            },
+                            new ConditionExpression("businessunitid", ConditionOperator.Equal, ((EntityReference)user["businessunitid"]).Id)}
                 }
             };
 

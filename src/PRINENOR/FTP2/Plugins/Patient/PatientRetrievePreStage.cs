@@ -64,7 +64,7 @@ namespace PRINENOR.FTP2.Plugins.Patient
                     newPerson.Id = id;
                     newPerson["contactid"] = id;
 
-                    MviPatient jsonResponse = JsonConvert.DeserializeObject<MviPatient>(dataMvi);
+                    MviPatient jsonResponse = dataMvi == null ? new MviPatient() : JsonConvert.DeserializeObject<MviPatient>(dataMvi);
                     if (jsonResponse.crme_LastName != null)
                     {
                         newPerson["lastname"] = jsonResponse.crme_LastName;

@@ -58,7 +58,10 @@ namespace PRINENOR.FTP2.Plugins.Request
         private void SetParentPriority(Entity target)
         {
             EntityReference parentRequestReference = (EntityReference)target[nameof(Incident.parentcaseid)];
-            OptionSetValue currentPriority = (OptionSetValue)target.Attributes["ftp_priority"];
+            OptionSetValue currentPriority = target.GetAttributeValue<OptionSetValue>("ftp_priority");
+            // A child with no priority has nothing to raise its parent to.
+            if (currentPriority == null)
+                return;
             using (var xrm = new Xrm.XrmServiceContext(this.OrganizationService))
             {
                 Incident parentRequest = xrm.IncidentSet.FirstOrDefault(x => x.Id == parentRequestReference.Id);

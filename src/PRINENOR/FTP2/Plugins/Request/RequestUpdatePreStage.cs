@@ -47,8 +47,8 @@ namespace PRINENOR.FTP2.Plugins.Request
             //Get the request's reasonforrequest lookup
             EntityReference reasonLookup = (EntityReference)target["ftp_reasonforrequest"];
 
-            //If the reasonforrequest is not the general request, do this
-            if (reasonLookup.Id.ToString() != "156db634-ee0d-e511-8108-00155d14711e")
+            //If the reasonforrequest is set and is not the general request, do this
+            if (reasonLookup != null && reasonLookup.Id.ToString() != "156db634-ee0d-e511-8108-00155d14711e")
             {
                 //Get priority and set it
                 var priority = PluginHelper.GetPriority(reasonLookup, OrganizationService);
@@ -69,6 +69,8 @@ namespace PRINENOR.FTP2.Plugins.Request
         {
             // Create the request
             string assignment = (string)target["ftp_assignment"];
+            if (string.IsNullOrEmpty(assignment))
+                return;
             // The value must be "guid|logicalname"; the Guid comes first, then the assignee entity
             // name.
             string[] values = assignment.Split('|');
@@ -95,6 +97,9 @@ namespace PRINENOR.FTP2.Plugins.Request
 
             using (var ctx = new XrmServiceContext(OrganizationService))
             {
+                // Queries refresh the records that the context already holds, so a second addendum
+                // for the same child reads the title and priority that the first one wrote.
+                ctx.MergeOption = Microsoft.Xrm.Sdk.Client.MergeOption.OverwriteChanges;
                 foreach (Addendum subrequest in AddendumList)
                 {
                     EntityReference reasonLookup = new EntityReference("ftp_reasonforrequest", new Guid(subrequest.id));
@@ -112,21 +117,22 @@ namespace PRINENOR.FTP2.Plugins.Request
                         request.Id = matchedRequest.Id;
                         request[Incident.Fields.Title] = matchedRequest.Title + " / " + subrequest.text;
 
-                        OptionSetValue originalPriority = matchedRequest.ftp_Priority;
+                        OptionSetValue originalPriority = matchedRequest.ftp_Priority ?? new OptionSetValue();
 
                         var reasonforRequest = (from r in ctx.ftp_reasonforrequestSet
                                                 where r.Id == reasonLookup.Id
                                                 select r).FirstOrDefault();
 
                         var childPriority = new OptionSetValue();
-                        if (reasonforRequest != null)
+                        if (reasonforRequest != null && reasonforRequest.ftp_Priority != null)
                         {
                             childPriority = reasonforRequest.ftp_Priority;
                         }
 
                         // Priority is only raised, never lowered: the child's priority is written
                         // only when ComparePriorityValues favours it over the existing one. If the
-                        // reason is not found, childPriority keeps a default value.
+                        // reason is not found or has no priority, childPriority keeps a default value,
+                        // and a child or parent with no priority compares as that default too.
                         if (originalPriority.Value != childPriority.Value)
                         {
                             if (PluginHelper.ComparePriorityValues(ctx, childPriority, originalPriority))
@@ -147,9 +153,10 @@ namespace PRINENOR.FTP2.Plugins.Request
 
                         // The same priority rule is applied to the parent of the matched child, so
                         // a higher child priority lifts the parent as well.
-                        if((primaryIncidentToUpdate != null) && (primaryIncidentToUpdate.ftp_Priority.Value != childPriority.Value))
+                        OptionSetValue parentPriority = primaryIncidentToUpdate?.ftp_Priority ?? new OptionSetValue();
+                        if((primaryIncidentToUpdate != null) && (parentPriority.Value != childPriority.Value))
                         {
-                            if (PluginHelper.ComparePriorityValues(ctx, childPriority, primaryIncidentToUpdate.ftp_Priority))
+                            if (PluginHelper.ComparePriorityValues(ctx, childPriority, parentPriority))
                             {
                                 primaryIncidentToUpdate.ftp_Priority = childPriority;
                                 ctx.UpdateObject(primaryIncidentToUpdate);
@@ -163,11 +170,11 @@ namespace PRINENOR.FTP2.Plugins.Request
                         // Customer and callback number come from the pre-image because the target
                         // carries only changed attributes and may lack them.
                         request[Incident.Fields.OwnerId] = ownerRef;
-                        request[Incident.Fields.CustomerId] = preImage[Incident.Fields.CustomerId];
+                        request[Incident.Fields.CustomerId] = preImage.GetAttributeValue<EntityReference>(Incident.Fields.CustomerId);
                         request[Incident.Fields.ParentCaseId] = target.ToEntityReference();
                         request["ftp_reasonforrequest"] = reasonLookup;
                         request[Incident.Fields.Title] = subrequest.text;
-                        request["ftp_callbacknumber"] = preImage["ftp_callbacknumber"];
+                        request["ftp_callbacknumber"] = preImage.GetAttributeValue<string>("ftp_callbacknumber");
                         requestCollection.Entities.Add(request);
                     }
                 }
@@ -206,21 +213,21 @@ namespace PRINENOR.FTP2.Plugins.Request
                         {
                             finalTitle = finalTitle == "" ? (string)dr[Incident.Fields.Title] : finalTitle + " / " + dr[Incident.Fields.Title];
 
-                            var childPriority = PluginHelper.GetPriority((EntityReference)dr.Attributes["ftp_reasonforrequest"], OrganizationService);
+                            var childPriority = PluginHelper.GetPriority((EntityReference)dr.Attributes["ftp_reasonforrequest"], OrganizationService) ?? new OptionSetValue();
 
                             // For each child, finds the index of its priority value in
                             // optionValueList and keeps the largest index seen; the Select repeats
                             // the same lookup once per option, so only the max matters. Example:
                             // options [1,2,3] and children with priorities 2 and 3 give index 2,
-                            // so value 3 is used. A value not in the list yields -1 and is ignored
-                            // because the running max starts at 0.
+                            // so value 3 is used. A value not in the list, or a reason with no
+                            // priority, yields -1 and is ignored because the running max starts at 0.
                             highestPriorityOptionValueIndex = Math.Max(optionMetadata.Select(option => Array.IndexOf(optionValueList, childPriority.Value)).Concat(new[] { highestPriorityOptionValueIndex }).Max(), highestPriorityOptionValueIndex);
                         }
 
                         updatedRequest[Incident.Fields.Title] = finalTitle;
                         updatedRequest["ftp_grouped"] = true;
                         updatedRequest["ftp_priority"] = new OptionSetValue(optionValueList[highestPriorityOptionValueIndex]);
-                        updatedRequest["ftp_reasonforrequest"] = preImage["ftp_reasonforrequest"];
+                        updatedRequest["ftp_reasonforrequest"] = preImage.GetAttributeValue<EntityReference>("ftp_reasonforrequest");
                         OrganizationService.Create(updatedRequest);
 
                     }

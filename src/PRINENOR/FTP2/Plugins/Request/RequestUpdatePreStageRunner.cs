@@ -57,7 +57,7 @@ namespace PRINENOR.FTP2.Plugins.Request
                 pluginTracer.Trace("target contains stage id");
 
                 //Now create a child for each addendum that was entered on creation, now handles duping
-                if(target.Contains("ftp_addendumstore") && target["ftp_addendumstore"].ToString() != string.Empty && PluginExecutionContext.Depth < 2)
+                if(!string.IsNullOrEmpty(target.GetAttributeValue<string>("ftp_addendumstore")) && PluginExecutionContext.Depth < 2)
                     HandleAddendum(target, preImage);
 
                 pluginTracer.Trace("passed handle addendum");
@@ -93,8 +93,8 @@ namespace PRINENOR.FTP2.Plugins.Request
         {
             var reasonLookup = (EntityReference)target["ftp_reasonforrequest"];
 
-            //Skip and leave the default priority if the selected reason is the default selection
-            if (reasonLookup.Id.ToString() != "156db634-ee0d-e511-8108-00155d14711e")
+            //Skip and leave the default priority if the reason is cleared or is the default selection
+            if (reasonLookup != null && reasonLookup.Id.ToString() != "156db634-ee0d-e511-8108-00155d14711e")
             {
                 var requestPriority = PluginHelper.GetPriority(reasonLookup, OrganizationService);
 
@@ -113,6 +113,8 @@ namespace PRINENOR.FTP2.Plugins.Request
         {
             //Intended format = userId|userLogicalname
             string assigneeStr = (string)target["ftp_assignment"];
+            if (string.IsNullOrEmpty(assigneeStr))
+                return;
             // The value must hold "id|logicalname"; without the separator, indexing the second
             // part throws.
             string[] assignee = assigneeStr.Split('|');
@@ -154,6 +156,9 @@ namespace PRINENOR.FTP2.Plugins.Request
             List<Addendum> addendumList = JsonConvert.DeserializeObject<List<Addendum>>((string)target["ftp_addendumstore"]);
             using (XrmServiceContext xrm = new XrmServiceContext(OrganizationService))
             {
+                // Queries refresh the records that the context already holds, so a second addendum
+                // for the same child reads the title and priority that the first one wrote.
+                xrm.MergeOption = MergeOption.OverwriteChanges;
                 foreach (var addendumItem in addendumList)
                 {
                     var reasonLookup = new EntityReference("ftp_reasonforrequest", new Guid(addendumItem.id));
@@ -176,13 +181,14 @@ namespace PRINENOR.FTP2.Plugins.Request
                         newReq["title"] = matchedRequest.Title + " / " + addendumItem.text;
 
 
-                        var priority = matchedRequest.ftp_Priority;
+                        var priority = matchedRequest.ftp_Priority ?? new OptionSetValue();
 
                         var newPriority = xrm.ftp_reasonforrequestSet.Where(x => x.Id == reasonLookup.Id).FirstOrDefault();
-                        // When the reason is not found the option value stays at its default of
-                        // zero, and that zero is what gets compared below.
+                        // When the reason is not found or has no priority the option value stays at
+                        // its default of zero, and that zero is what gets compared below; a child or
+                        // parent with no priority compares as zero too.
                         OptionSetValue reasonPriority = new OptionSetValue();
-                        if (newPriority != null)
+                        if (newPriority != null && newPriority.ftp_Priority != null)
                         {
                             reasonPriority = newPriority.ftp_Priority;
                         }
@@ -204,9 +210,10 @@ namespace PRINENOR.FTP2.Plugins.Request
                         // The parent priority is raised through the same comparison so it follows
                         // its highest child.
                         var parentRequest = xrm.IncidentSet.Where(x => x.IncidentId == matchedRequest.ParentCaseId.Id).FirstOrDefault();
-                        if (parentRequest != null && parentRequest.ftp_Priority.Value != reasonPriority.Value)
+                        var parentPriority = parentRequest?.ftp_Priority ?? new OptionSetValue();
+                        if (parentRequest != null && parentPriority.Value != reasonPriority.Value)
                         {
-                            if (PluginHelper.ComparePriorityValues(xrm, reasonPriority, parentRequest.ftp_Priority))
+                            if (PluginHelper.ComparePriorityValues(xrm, reasonPriority, parentPriority))
                             {
                                 parentRequest.ftp_Priority = reasonPriority;
                                 xrm.UpdateObject(parentRequest);
@@ -219,11 +226,11 @@ namespace PRINENOR.FTP2.Plugins.Request
                     {
                         //assigns the ownerid, parent and reason for the request
                         newReq["ownerid"] = ownerRef;
-                        newReq["customerid"] = preImage["customerid"];
+                        newReq["customerid"] = preImage.GetAttributeValue<EntityReference>("customerid");
                         newReq["parentcaseid"] = target.ToEntityReference();
                         newReq["ftp_reasonforrequest"] = reasonLookup;
                         newReq["title"] = addendumItem.text;
-                        newReq["ftp_callbacknumber"] = preImage["ftp_callbacknumber"];
+                        newReq["ftp_callbacknumber"] = preImage.GetAttributeValue<string>("ftp_callbacknumber");
                         createCollection.Entities.Add(newReq);
                     }
                 }
@@ -259,12 +266,12 @@ namespace PRINENOR.FTP2.Plugins.Request
                             // Titles join in list order with " / ", for example "A", "B" and "C"
                             // becoming "A / B / C".
                             title = title == "" ? (string)item["title"] : title + " / " + item["title"];
-                            var childPriority = PluginHelper.GetPriority((EntityReference)item.Attributes["ftp_reasonforrequest"], OrganizationService);
+                            var childPriority = PluginHelper.GetPriority((EntityReference)item.Attributes["ftp_reasonforrequest"], OrganizationService) ?? new OptionSetValue();
 
                             // The lambda ignores its argument, so every element yields the index
                             // of this child's priority value; the outer Max keeps the running
-                            // highest index. A value missing from the option list gives -1, which
-                            // never wins over the starting 0.
+                            // highest index. A value missing from the option list, or a reason with
+                            // no priority, gives -1, which never wins over the starting 0.
                             maxPriorityIndex = Math.Max(optionlist.Select(
                                 (optionMetadata) => { return Array.IndexOf(optionValueList, childPriority.Value); })
                                 .Concat(new int[] { maxPriorityIndex }).Max(), maxPriorityIndex);
@@ -281,7 +288,7 @@ namespace PRINENOR.FTP2.Plugins.Request
 
                         // A grouped child takes the parent's previous reason rather than any
                         // single addendum's reason, since it stands for several.
-                        originalrecord["ftp_reasonforrequest"] = preImage["ftp_reasonforrequest"];
+                        originalrecord["ftp_reasonforrequest"] = preImage.GetAttributeValue<EntityReference>("ftp_reasonforrequest");
                     }
 
 
