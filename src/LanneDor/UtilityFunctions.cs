@@ -35,8 +35,8 @@ namespace LanneDor
 				retrieveAttributeResponse.AttributeMetadata;
 				for (int j = 0; j < retrievedPicklistAttributeMetadata.OptionSet.Options.Count; j++)
 				{
-					string status = retrievedPicklistAttributeMetadata.OptionSet.Options[j].Label.LocalizedLabels[0].Label;
-					if (status == optionSetString)
+					string label = retrievedPicklistAttributeMetadata.OptionSet.Options[j].Label.LocalizedLabels[0].Label;
+					if (label == optionSetString)
 					{
 						val = retrievedPicklistAttributeMetadata.OptionSet.Options[j].Value.Value;
 						break;

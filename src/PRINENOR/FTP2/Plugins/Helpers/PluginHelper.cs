@@ -40,11 +40,11 @@ namespace PRINENOR.FTP2.Plugins.Helpers
 			// An unknown id gives an empty collection, and reading results[0] then throws.
 			results = service.RetrieveMultiple(query);
 
-			var owner = results[0];
+			var user = results[0];
 			return new User()
 			{
-				FirstName = owner.GetAttributeValue<string>("firstname"),
-				LastName = owner.GetAttributeValue<string>("lastname")
+				FirstName = user.GetAttributeValue<string>("firstname"),
+				LastName = user.GetAttributeValue<string>("lastname")
 			};
 
 		}
@@ -69,17 +69,17 @@ namespace PRINENOR.FTP2.Plugins.Helpers
 			return new DateTime(year, month, day);
 		}
 
-		public static OptionSetValue GetPriority(EntityReference priorityField, IOrganizationService orgService)
+		public static OptionSetValue GetPriority(EntityReference reasonReference, IOrganizationService orgService)
 		{
 			// The context is disposed when the block ends, on return as well.
 			using (Xrm.XrmServiceContext xrm = new Xrm.XrmServiceContext(orgService))
 			{
-				var priorityRow = xrm.ftp_reasonforrequestSet.FirstOrDefault(x => x.ftp_reasonforrequestId == priorityField.Id);
+				var reason = xrm.ftp_reasonforrequestSet.FirstOrDefault(x => x.ftp_reasonforrequestId == reasonReference.Id);
 				// Null is returned when no reason row has this id or when that row has no
-				// priority. A null priorityField throws.
-				if (priorityRow != null)
+				// priority. A null reasonReference throws.
+				if (reason != null)
 				{
-					return priorityRow.ftp_Priority;
+					return reason.ftp_Priority;
 				}
 			}
 

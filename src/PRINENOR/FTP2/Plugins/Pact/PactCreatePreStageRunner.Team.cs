@@ -16,11 +16,11 @@ namespace PRINENOR.FTP2.Plugins.Pact
             Entity user = this.OrganizationService.Retrieve("systemuser", ownerReference.Id, new ColumnSet("businessunitid"));
 
 
-            Entity p = new Entity("team");
-            p["name"] = entity["ftp_name"];
-            p["administratorid"] = user.ToEntityReference();
-            p["businessunitid"] = user["businessunitid"];
-            Guid teamId = this.OrganizationService.Create(p);
+            Entity team = new Entity("team");
+            team["name"] = entity["ftp_name"];
+            team["administratorid"] = user.ToEntityReference();
+            team["businessunitid"] = user["businessunitid"];
+            Guid teamId = this.OrganizationService.Create(team);
 
             entity["ftp_team"] = new EntityReference("team", teamId);
 
@@ -43,9 +43,9 @@ namespace PRINENOR.FTP2.Plugins.Pact
             };
 
             Entity role = this.OrganizationService.RetrieveMultiple(query).Entities[0];
-            Relationship rr = new Relationship("teamroles_association");
+            Relationship teamRoles = new Relationship("teamroles_association");
 
-            this.OrganizationService.Associate("team", teamId, rr, new EntityReferenceCollection() { role.ToEntityReference() });
+            this.OrganizationService.Associate("team", teamId, teamRoles, new EntityReferenceCollection() { role.ToEntityReference() });
         }
 
         public override string BranelorSettingsDebugField

@@ -25,8 +25,8 @@ namespace PRINENOR.FTP2.Plugins.Pact
             // runs before the core create.
             try
             {
-                var action = GetPrimaryEntity();
-                action["ftp_name"]=BranelorHelper.getStringOptionSetValue(Pact_Attribute.Pact.Title);
+                var pact = GetPrimaryEntity();
+                pact["ftp_name"]=BranelorHelper.getStringOptionSetValue(Pact_Attribute.Pact.Title);
                 this.CreatePactTeam();
             }
             catch (FaultException<OrganizationServiceFault> ex)

@@ -38,21 +38,19 @@ namespace PRINENOR.FTP2.Plugins.Patient
             if (this.PluginExecutionContext.ParentContext != null)
                 return;
 
-            Entity temppatient = (Entity)PluginExecutionContext.OutputParameters["BusinessEntity"];
+            Entity patient = (Entity)PluginExecutionContext.OutputParameters["BusinessEntity"];
 
-            if (PluginExecutionContext.SharedVariables.Contains("data") == true)
+            if (PluginExecutionContext.SharedVariables.Contains("data"))
             {
-                object value = PluginExecutionContext.SharedVariables["data"];
-
-                MviPatient jsonResponse = JsonConvert.DeserializeObject<MviPatient>(value.ToString());
-                temppatient["firstname"] = jsonResponse.crme_FirstName;
-                temppatient["lastname"] = jsonResponse.crme_LastName;
-                temppatient["middlename"] = jsonResponse.crme_MiddleName;
-                temppatient["ftp_edipi"] = jsonResponse.crme_EDIPI;
-                temppatient["ftp_dateofbirth"] = jsonResponse.crme_DOBString;
-                temppatient["ftp_mobilephone"] = jsonResponse.crme_PrimaryPhone;
-                temppatient["address1_composite"] = jsonResponse.crme_FullAddress;
-                temppatient["governmentid"] = jsonResponse.crme_SSN;
+                MviPatient jsonResponse = JsonConvert.DeserializeObject<MviPatient>(PluginExecutionContext.SharedVariables["data"].ToString());
+                patient["firstname"] = jsonResponse.crme_FirstName;
+                patient["lastname"] = jsonResponse.crme_LastName;
+                patient["middlename"] = jsonResponse.crme_MiddleName;
+                patient["ftp_edipi"] = jsonResponse.crme_EDIPI;
+                patient["ftp_dateofbirth"] = jsonResponse.crme_DOBString;
+                patient["ftp_mobilephone"] = jsonResponse.crme_PrimaryPhone;
+                patient["address1_composite"] = jsonResponse.crme_FullAddress;
+                patient["governmentid"] = jsonResponse.crme_SSN;
             }
             Logger.WriteGranularTimingMessage("Finish Retrieve of Person(s)");
         }

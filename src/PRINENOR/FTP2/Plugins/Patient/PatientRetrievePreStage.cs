@@ -15,8 +15,7 @@ namespace PRINENOR.FTP2.Plugins.Patient
         public void Execute(System.IServiceProvider serviceProvider)
         {
             PatientRetrievePreStageRunner runner = new PatientRetrievePreStageRunner(serviceProvider);
-            var burka = HttpContext.Current.Request.QueryString["data_0"];
-            runner.Execute(burka);
+            runner.Execute(HttpContext.Current.Request.QueryString["data_0"]);
         }
     }
 
@@ -44,15 +43,14 @@ namespace PRINENOR.FTP2.Plugins.Patient
             
             if (dataMvi != null)
             {
-                string data = dataMvi;
-                PluginExecutionContext.SharedVariables.Add("data", data);
+                PluginExecutionContext.SharedVariables.Add("data", dataMvi);
             }
 
             var id = ((EntityReference)PluginExecutionContext.InputParameters[Target]).Id;
 
             try
             {
-                var temp = OrganizationService.Retrieve("contact", id,
+                OrganizationService.Retrieve("contact", id,
                 (ColumnSet)PluginExecutionContext.InputParameters["ColumnSet"]);
             }
             catch (FaultException <OrganizationServiceFault> ex)

@@ -29,9 +29,9 @@ namespace PRINENOR.FTP2.Plugins.Request
                     RequestUpdatePreStageRunner.SetSingleRequestPriority(target, OrganizationService);
                 }
             }
-            catch (FaultException<OrganizationServiceFault> info)
+            catch (FaultException<OrganizationServiceFault> ex)
             {
-                Logger.WriteToFile(info.Message);
+                Logger.WriteToFile(ex.Message);
                 throw new InvalidPluginExecutionException(BranelorSettings.getUnexpectedErrorMessage);
             }
             catch (Exception ex)

@@ -209,11 +209,11 @@ namespace PRINENOR.FTP2.Plugins.Request
                         //if higher priority than the set value, set the priority
 
 
-                        foreach (Entity dr in grouping)
+                        foreach (Entity childRequest in grouping)
                         {
-                            finalTitle = finalTitle == "" ? (string)dr[Incident.Fields.Title] : finalTitle + " / " + dr[Incident.Fields.Title];
+                            finalTitle = finalTitle == "" ? (string)childRequest[Incident.Fields.Title] : finalTitle + " / " + childRequest[Incident.Fields.Title];
 
-                            var childPriority = PluginHelper.GetPriority((EntityReference)dr.Attributes["ftp_reasonforrequest"], OrganizationService) ?? new OptionSetValue();
+                            var childPriority = PluginHelper.GetPriority((EntityReference)childRequest.Attributes["ftp_reasonforrequest"], OrganizationService) ?? new OptionSetValue();
 
                             // For each child, finds the index of its priority value in
                             // optionValueList and keeps the largest index seen; the Select repeats

@@ -183,14 +183,14 @@ namespace PRINENOR.FTP2.Plugins.Request
 
                         var priority = matchedRequest.ftp_Priority ?? new OptionSetValue();
 
-                        var newPriority = xrm.ftp_reasonforrequestSet.Where(x => x.Id == reasonLookup.Id).FirstOrDefault();
+                        var reason = xrm.ftp_reasonforrequestSet.Where(x => x.Id == reasonLookup.Id).FirstOrDefault();
                         // When the reason is not found or has no priority the option value stays at
                         // its default of zero, and that zero is what gets compared below; a child or
                         // parent with no priority compares as zero too.
                         OptionSetValue reasonPriority = new OptionSetValue();
-                        if (newPriority != null && newPriority.ftp_Priority != null)
+                        if (reason != null && reason.ftp_Priority != null)
                         {
-                            reasonPriority = newPriority.ftp_Priority;
+                            reasonPriority = reason.ftp_Priority;
                         }
 
                         // The priority is only raised when ComparePriorityValues accepts the
