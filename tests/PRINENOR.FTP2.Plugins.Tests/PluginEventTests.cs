@@ -16,9 +16,9 @@ using Xunit;
 namespace PRINENOR.FTP2.Plugins.Tests
 {
     /// <summary>
-    /// One test a job: each plug-in run on its event, its result read back.
+    /// Each plug-in run on its event, its result read back.
     /// </summary>
-    public class PluginJobTests : PluginTest
+    public class PluginEventTests : PluginTest
     {
         private const string Patient = "{\"crme_FirstName\":\"Ann\",\"crme_LastName\":\"Smith\",\"crme_EDIPI\":\"123\",\"crme_SSN\":\"555-00-1111\"}";
 
